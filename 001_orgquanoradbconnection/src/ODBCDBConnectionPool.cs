@@ -1,0 +1,81 @@
+using System.Data;
+using System.Data.Odbc;
+namespace org.quanora.db.connection
+{
+	/// <summary>
+	/// Each call creates a new, unopened OdbcConnection; nothing is kept or reused.
+	/// </summary>
+	public class ODBCDBConnectionPool:DBConnectionPool
+	{
+		private string name;
+		private string poolType;
+		private string dbType;
+		private string connectString;
+		public ODBCDBConnectionPool()
+		{
+			name = "";
+			// Until setConfig runs, this default type is reported, which is the same as the OLE DB
+			// pool.
+			poolType = "OLE";
+			dbType = "";
+			connectString = "";
+		}
+		public void setConfig(string configXml)
+		{
+			try
+			{
+				System.Xml.XmlDocument xml;
+				xml  = ConfigXmlHelper.getXmlDocumentFromXmlStr(configXml);
+				name = ConfigXmlHelper.getXmlNodeValue(xml, "name");
+				poolType=ConfigXmlHelper.getXmlNodeValue(xml, "pooltype");
+				dbType = ConfigXmlHelper.getXmlNodeValue(xml, "dbtype");
+				connectString = ConfigXmlHelper.getXmlNodeValue(xml, "connectstring");
+			}
+			catch
+			{
+			}
+		}
+		public IDbConnection getConnection()
+		{
+			IDbConnection conn;
+			
+			conn = null;
+			try
+			{
+				conn = new OdbcConnection(connectString);
+			}
+			catch
+			{
+			}
+			return conn;
+		}
+		public void closeConnection(IDbConnection con)
+		{
+			try
+			{
+				con.Close();
+			}
+			catch
+			{
+			}
+		}
+		/// <summary>
+		/// Left empty because this class keeps no connections.
+		/// </summary>
+		public void closeAll()
+		{
+		}
+		public string getPoolName()
+		{
+			return name;
+		}
+		public string getPoolType()
+		{
+			return poolType;
+		}
+		public string getDBType()
+		{
+			return dbType;
+		}
+	}
+}
