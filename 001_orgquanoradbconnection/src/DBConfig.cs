@@ -100,8 +100,8 @@ namespace org.quanora.db.connection
 			}
 		}
 		/// <summary>
-		/// Removing inside a forward loop skips the element after each match, so of two adjacent
-		/// entries with the same name, only the first is removed.
+		/// Removes every entry with this name; the loop runs backward so each RemoveAt leaves the
+		/// lower indexes unchanged.
 		/// </summary>
 		public void deleteConfigInfoByName(string name)
 		{
@@ -110,7 +110,7 @@ namespace org.quanora.db.connection
 				if (configList.Count > 0)
 				{
 					int i;
-					for (i = 0; i < configList.Count; i++)
+					for (i = configList.Count - 1; i >= 0; i--)
 					{
 						string configInfo;
                         configInfo = ((String)configList[i]);
@@ -242,8 +242,8 @@ namespace org.quanora.db.connection
 		}
 		/// <summary>
 		/// Rebuilds only the direct child elements as &lt;name&gt;text&lt;/name&gt;. Attributes and
-		/// nested markup are flattened to InnerText, and the text is re-inserted unescaped, so a
-		/// value containing "&lt;" or "&amp;" makes the rebuilt document unparsable.
+		/// nested markup are flattened to InnerText, and the text is re-inserted escaped, so a
+		/// value containing "&lt;" or "&amp;" comes back unchanged.
 		/// </summary>
 		private string getNodeBody(XmlDocument xml, string nodeName, int itemIndex)
 		{
@@ -279,7 +279,7 @@ namespace org.quanora.db.connection
 						string childName;
 						childName = cNode.Name;
 						string childValue;
-						childValue = cNode.InnerText;
+						childValue = System.Security.SecurityElement.Escape(cNode.InnerText);
 						string nodeString;
 						nodeString ="<" + childName + ">" + childValue + "</" + childName + ">";
 						temp = temp + nodeString;

@@ -33,12 +33,8 @@ namespace org.quanora.db.connection
 				int i;
 				for (i = 0; i <= configCount - 1; i++)
 				{
-					string poolName;
-					// The entry is looked up again by name, so entries with duplicate names all
-					// use the config of the first one.
-					poolName = DBConfig.getInstance().getNameByIndex(i);
 					string poolConfig;
-					poolConfig = DBConfig.getInstance().getConfigInfoByName(poolName);
+					poolConfig = DBConfig.getInstance().getConfigInfoByIndex(i);
 					DBConnectionPool pool;
 					pool = DBConnectionPoolFactory.newPool(poolConfig);
 					if (pool != null)
@@ -96,15 +92,13 @@ namespace org.quanora.db.connection
 			{
 			}
 		}
-		/// <summary>
-		/// Unlike deletePool, this does not call closeAll on the pool it removes.
-		/// </summary>
 		public void deletePoolByName(string poolName)
 		{
 			try
 			{
 				DBConnectionPool pool;
 				pool = getPoolByPoolName(poolName);
+				pool.closeAll();
 				pools.Remove(pool);
 			}
 			catch

@@ -275,8 +275,8 @@ namespace MemEngine
 		/// <returns>符合要求的结果集。</returns>
 		public Sent[] GetIncludeSents(string source, int sourceLanguage, int targetlanguage, int top, string engineNames)
 		{
-			// The include search is deduplicated only. Unlike the match search, it is neither
-			// sorted nor trimmed after merging.
+			// The include search is deduplicated and cut to top after merging. Unlike the match
+			// search, it is not sorted.
 			Sent[] sents = new Sent[0];
 			ArrayList arl = new ArrayList();
 			if(Engines.Count < 1){return sents;}
@@ -303,6 +303,7 @@ namespace MemEngine
 			}
 			//先去掉重复元素
 			this.RemoveRepeatSents(ref sents);
+			sents = this.GetTopSents(sents, top);
 			return sents;
 		}
 
@@ -636,7 +637,7 @@ namespace MemEngine
 		/// <remarks>若被下移元素本身已经为最后一个，或移动结果将导致其被放在末端，则不被执行。</remarks>
 		public void MoveDownEngineByIndex(int index)
 		{
-			if(index < 0 || Engines.Count <= 1 || index >= Engines.Count){return;}
+			if(index < 0 || Engines.Count <= 1 || index >= Engines.Count - 1){return;}
 			// Reversing the range starting at index swaps the engine with the one after it.
 			Engines.Reverse(index, 2);
 		}
@@ -972,9 +973,9 @@ namespace MemEngine
 		{
 			string fileName = name;
 			if(name == null){return "";}
-			// Only backslash is treated as a separator. A name with no separator, or one at
-			// position 0, comes back unchanged.
-			int i = name.LastIndexOf(@"\");
+			// Backslash and the platform's separator are both treated as separators. A name with no
+			// separator, or one at position 0, comes back unchanged.
+			int i = Math.Max(name.LastIndexOf(@"\"), name.LastIndexOf(System.IO.Path.DirectorySeparatorChar));
 			if(i <= 0){return name;}
 			fileName = name.Substring(i + 1);
 			return fileName;

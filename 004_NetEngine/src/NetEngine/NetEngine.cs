@@ -996,7 +996,7 @@ namespace NetEngine
 
             try
             {
-                ret = NetService.UpdateCancelGetFile(UserId, fileName, CheckString);
+                ret = NetService.UpdateFinalGetFile(UserId, fileName, CheckString);
             }
             catch
             {

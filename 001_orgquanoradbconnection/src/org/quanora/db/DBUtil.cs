@@ -126,7 +126,7 @@ namespace org.quanora.db
 		/// <summary>
 		/// Opens the connection if it is not open and leaves it open afterwards.
 		/// </summary>
-		public static bool executeSQL(IDbConnection con, string sql)
+		public static bool executeSQL(IDbConnection con, string sql, IDbTransaction trans = null)
 		{
 			try
 			{
@@ -137,6 +137,7 @@ namespace org.quanora.db
 				IDbCommand cmd;
 				cmd = con.CreateCommand();
 				cmd.CommandText = sql;
+				cmd.Transaction = trans;
 				try
 				{
 					cmd.ExecuteNonQuery();
@@ -172,7 +173,7 @@ namespace org.quanora.db
 				trans = beginTrans(con);
 				for (i = 0; i < sqls.Length; i++)
 				{
-					executeSQL(con, sqls[i]);
+					executeSQL(con, sqls[i], trans);
 				}
 				if (!commit(trans))
 				{
