@@ -5,7 +5,7 @@
 set -eu
 cd "$(dirname "$0")"
 missing=""
-for p in mono-complete postgresql unixodbc odbc-postgresql mono-fastcgi-server4 nginx curl; do
+for p in mono-complete postgresql unixodbc odbc-postgresql mono-fastcgi-server4 nginx curl openssl; do
 	dpkg -s "$p" >/dev/null 2>&1 || missing="$missing $p"
 done
 if [ -n "$missing" ]; then

@@ -89,7 +89,7 @@ namespace Tests
 		}
 
 		[Fact]
-		public void StatementsRunInOneTransactionOnAnOpenAndOnAClosedConnection()
+		public void StatementsRunInOneTransactionOnAnOpenAndOnAClosedConnectionAndAFailureUndoesThem()
 		{
 			IDbConnection con = DBUtil.getConnection();
 			con.Open();
@@ -101,6 +101,12 @@ namespace Tests
 			Assert.True(DBUtil.executeSQLs(closed, new[] { "insert into " + table + " values (3, 'c')", "update " + table + " set name = 'x'" }));
 			DBUtil.close(closed);
 			Assert.Equal(3, Count(DBUtil.getConnection()));
+
+			IDbConnection open = DBUtil.getConnection();
+			open.Open();
+			Assert.False(DBUtil.executeSQLs(open, new[] { "insert into " + table + " values (4, 'd')", "insert into missing_table values (1)" }));
+			Assert.Equal(3, Count(open));
+			DBUtil.close(open);
 
 			Assert.False(DBUtil.executeSQLs(con, null));
 			Assert.False(DBUtil.executeSQLs(con, new string[0]));
@@ -152,7 +158,7 @@ namespace Tests
 				Source("R&amp;D", "odbc", "PostgreSQL", "<connectstring>" + Odbc + "</connectstring>"),
 				Source("sql", "MSSQL", "SQLServer", "<connectstring>Server=127.0.0.1</connectstring>"),
 				Source("user", "USER", "", "<poolclass>missing.Pool</poolclass>"),
-				Source("other", "DB2", "", ""));
+				Source("other", "DB2", "", "<!-- no driver --><![CDATA[ ]]>"));
 			DBConnectionPoolManager manager = DBConnectionPoolManager.getInstance();
 			Assert.IsType<OLEDBConnectionPool>(manager.getPoolByPoolIndex(0));
 			Assert.IsType<ODBCDBConnectionPool>(manager.getPoolByPoolName("r&d"));

@@ -92,7 +92,7 @@ namespace Tests
 		}
 
 		[Fact]
-		public void MatchesAreSortedCutToTopAndAboveTheThreshold()
+		public void MatchesAreSortedCutToTopAboveTheThresholdAndFromEnabledEngines()
 		{
 			Load();
 			Sent[] sents = engines.GetMatchSents("The file was saved.", English, Chinese, 50, 0, "-1");
@@ -111,6 +111,8 @@ namespace Tests
 			// The engine's own check: a language pair it does not hold gives nothing.
 			Assert.Empty(engines.GetMatchSents("The file was saved.", English, German, 50, 0, "zh.mem"));
 			Assert.Equal("Die Datei wurde gespeichert.", engines.GetMatchSents("The file was saved.", English, German, 50, 0, "-1")[0].Meaning);
+			engines.SetEngineIsEnableByName("de.mem", false);
+			Assert.Empty(engines.GetMatchSents("The file was saved.", English, German, 50, 0, "-1"));
 		}
 
 		[Fact]
@@ -123,7 +125,7 @@ namespace Tests
 		}
 
 		[Fact]
-		public void ConcordanceFindsTheTextIgnoringCaseAndKeepsToTop()
+		public void ConcordanceFindsTheTextIgnoringCaseKeepsToTopAndSkipsDisabledEngines()
 		{
 			Write("any.mem", Unit("XX-XX", "Save THE FILE now.", "YY-YY", "立即保存文件。"));
 			Load();
@@ -132,6 +134,8 @@ namespace Tests
 			Assert.Contains(sents, s => s.Source == "Save THE FILE now.");
 			Assert.Equal(2, engines.GetIncludeSents("the file", English, Chinese, 2, "-1").Length);
 			Assert.Empty(engines.GetIncludeSents("nowhere", English, Chinese, 0, "-1"));
+			engines.SetEngineIsEnableByName("zh.mem", false);
+			Assert.Single(engines.GetIncludeSents("the file", English, Chinese, 0, "-1"));
 		}
 
 		[Fact]

@@ -22,7 +22,7 @@ namespace Tests
 
 		public NetEngineTests()
 		{
-			net.Init("http://127.0.0.1 ", Port, " TransServer");
+			net.Init("http://localhost ", Port, " TransServer");
 			string message = "";
 			net.UserId = net.CheckUser("admin", "admin123", ref message);
 		}
@@ -31,7 +31,7 @@ namespace Tests
 		public void ConnectsToTheServerAndNotWhereNothingListens()
 		{
 			Assert.True(net.IsInited);
-			Assert.Equal("127.0.0.1", net.Address);
+			Assert.Equal("localhost", net.Address);
 			Assert.Equal("TransServer", net.SubAddress);
 			Assert.True(net.CheckServer());
 

@@ -16,9 +16,10 @@ namespace org.quanora.db.connection
 			configList = new ArrayList();
 		}
 		/// <summary>
-		/// The first call loads the file. This lazy setup is not thread-safe, so concurrent first
-		/// calls may each build an instance.
+		/// The first call loads the file. Calls are synchronized, so concurrent first calls wait
+		/// for that one instance to finish loading.
 		/// </summary>
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public static DBConfig getInstance()
 		{
 			if (instance == null)
@@ -241,9 +242,10 @@ namespace org.quanora.db.connection
             return childList.Count;
 		}
 		/// <summary>
-		/// Rebuilds only the direct child elements as &lt;name&gt;text&lt;/name&gt;. Attributes and
-		/// nested markup are flattened to InnerText, and the text is re-inserted escaped, so a
-		/// value containing "&lt;" or "&amp;" comes back unchanged.
+		/// Rebuilds only the direct child elements as &lt;name&gt;text&lt;/name&gt;; comments and CDATA
+		/// directly inside the source are skipped. Attributes and nested markup are flattened to
+		/// InnerText, and the text is re-inserted escaped, so a value containing "&lt;" or "&amp;"
+		/// comes back unchanged.
 		/// </summary>
 		private string getNodeBody(XmlDocument xml, string nodeName, int itemIndex)
 		{
@@ -274,7 +276,7 @@ namespace org.quanora.db.connection
 				{
 					XmlNode cNode;
 					cNode = nodeList1.Item(i);
-					if (cNode.NodeType != XmlNodeType.Text)
+					if (cNode.NodeType == XmlNodeType.Element)
 					{
 						string childName;
 						childName = cNode.Name;

@@ -4,7 +4,7 @@ namespace org.quanora.db.connection
 {
 	/// <summary>
 	/// Process-wide singleton holding the pools in the same order as the dbsource entries; lazy
-	/// creation is not thread-safe.
+	/// creation is synchronized, so concurrent first calls get the one manager with its pools loaded.
 	/// </summary>
 	public class DBConnectionPoolManager
 	{
@@ -14,6 +14,7 @@ namespace org.quanora.db.connection
 		{
 			pools = new ArrayList();
 		}
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public static DBConnectionPoolManager getInstance()
 		{
 			if (instance == null)

@@ -218,9 +218,9 @@ namespace MemEngine
 			if(Engines.Count < 1){return sents;}
 			if(engineNames == null){return sents;}
 			engineNames = engineNames.Trim();
-			// "-1" means use all engines whose language pair matches, or whose IDs are both below
-			// 1. This list does not check IsEnable, so disabled engines are queried too.
-			if(engineNames == "-1"){engineNames = this.GetEngineNames(sourceLanguage, targetlanguage);}
+			// "-1" means use all enabled engines whose language pair matches, or whose IDs are both
+			// below 1.
+			if(engineNames == "-1"){engineNames = this.GetEnableEngineNames(sourceLanguage, targetlanguage);}
 			//若为空串，则返回空集合
 			string[] names = engineNames.Split(';');
 			if(names.Length < 1){return sents;}
@@ -282,7 +282,7 @@ namespace MemEngine
 			if(Engines.Count < 1){return sents;}
 			if(engineNames == null){return sents;}
 			engineNames = engineNames.Trim();
-			if(engineNames == "-1"){engineNames = this.GetEngineNames(sourceLanguage, targetlanguage);}
+			if(engineNames == "-1"){engineNames = this.GetEnableEngineNames(sourceLanguage, targetlanguage);}
 			string[] names = engineNames.Split(';');
 			if(names.Length < 1){return sents;}
 			MemEngine engine = null;

@@ -100,7 +100,7 @@ namespace NetEngine
                     strSubAddress = subAddress + "/";
                 }
 
-                string url = String.Format("http://{0}:{1}/{2}{3}",	_address, _port.ToString(), strSubAddress, _serviceSubAddress);
+                string url = String.Format("https://{0}:{1}/{2}{3}",	_address, _port.ToString(), strSubAddress, _serviceSubAddress);
                 _netService.Url = url;
 
                 _isInited = true;

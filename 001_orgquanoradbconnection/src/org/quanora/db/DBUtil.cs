@@ -154,8 +154,8 @@ namespace org.quanora.db
 			}
 		}
 		/// <summary>
-		/// Returns false for a null or empty array. Each statement's result is ignored, so only a
-		/// failed commit makes this return false.
+		/// Returns false for a null or empty array. The first failed statement rolls the
+		/// transaction back and makes this return false, as does a failed commit.
 		/// </summary>
 		public static bool executeSQLs(IDbConnection con, string[] sqls)
 		{
@@ -173,7 +173,11 @@ namespace org.quanora.db
 				trans = beginTrans(con);
 				for (i = 0; i < sqls.Length; i++)
 				{
-					executeSQL(con, sqls[i], trans);
+					if (!executeSQL(con, sqls[i], trans))
+					{
+						rollback(trans);
+						return false;
+					}
 				}
 				if (!commit(trans))
 				{
