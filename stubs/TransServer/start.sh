@@ -1,6 +1,6 @@
 #!/usr/bin/env bash
 # Starts the stand-in for the translation server (TransServer): Service/Service.asmx under
-# Mono's FastCGI server behind nginx on https://127.0.0.1:<port>, at /TransServer/Service/Service.asmx.
+# Mono's FastCGI server behind nginx on https://localhost:<port> (127.0.0.1), at /TransServer/Service/Service.asmx.
 # Its self-signed certificate for localhost is made once and added to the system's trusted
 # certificates, which update-ca-certificates also hands to Mono.
 # Usage: bash stubs/TransServer/start.sh <port>. Returns once the service answers.
