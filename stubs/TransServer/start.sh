@@ -10,7 +10,7 @@ here=$(cd "$(dirname "$0")" && pwd)
 run=/tmp/transserver-$port
 mkdir -p "$run" "$here/bin"
 # The service's records are the project's own model.dll.
-dotnet build "$here/../../005_model/model.csproj" -nologo -v q -o "$here/bin" >/dev/null
+dotnet build "$here/../../model/model.csproj" -nologo -v q -o "$here/bin" >/dev/null
 [ -f "$run/nginx.pid" ] && kill "$(cat "$run/nginx.pid")" 2>/dev/null || true
 [ -f "$run/fastcgi.pid" ] && kill "$(cat "$run/fastcgi.pid")" 2>/dev/null || true
 rm -f "$run/fastcgi.sock"

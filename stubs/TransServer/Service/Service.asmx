@@ -1,6 +1,6 @@
 <%@ WebService Language="C#" Class="TransServer.Service" %>
 // Stand-in for the translation server (TransServer), which is not part of this project: it
-// answers the SOAP operations that 004_NetEngine's WebService/Service.cs calls, with the model
+// answers the SOAP operations that NetEngine's WebService/Service.cs calls, with the model
 // records from bin/model.dll. State is kept in memory; settings come from web.config, the
 // reference lists from App_Data/lists.xml, update packages from update/. checkString is not checked.
 using System;
