@@ -100,19 +100,19 @@ namespace org.quanora.db
 				conType = con.GetType().FullName;
 				if (conType.ToLower().Equals("System.Data.OleDb.OleDbConnection".ToLower()))
 				{
-					da = new OleDbDataAdapter(sql,(OleDbConnection)(object)con);
+					da = new OleDbDataAdapter(sql,(OleDbConnection)con);
 				}
 				else if (conType.ToLower().Equals("System.Data.Odbc.OdbcConnection".ToLower()))
 				{
-					da = new OdbcDataAdapter(sql,(OdbcConnection)(object)con);
+					da = new OdbcDataAdapter(sql,(OdbcConnection)con);
 				}
 				else if (conType.ToLower().Equals("System.Data.SqlClient.SqlConnection".ToLower()))
 				{
-					da = new SqlDataAdapter(sql, (SqlConnection)(object)con);
+					da = new SqlDataAdapter(sql, (SqlConnection)con);
 				}
 				else
 				{
-					da = new OleDbDataAdapter(sql,(OleDbConnection)(object)con);
+					da = new OleDbDataAdapter(sql,(OleDbConnection)con);
 				}
 				
 				ds = new DataSet();
@@ -361,9 +361,7 @@ namespace org.quanora.db
 		/// </summary>
 		public static int getDataSetRecordCount(DataSet ds, int tableIndex)
 		{
-			// The non-short-circuit | is harmless here because the integer comparison is evaluated
-			// even when ds is null.
-			if (ds == null | tableIndex < 0)
+			if (ds == null || tableIndex < 0)
 			{
 				return 0;
 			}

@@ -99,16 +99,16 @@ namespace org.quanora.db.connection
 			}
 			try
 			{
-				string chidNodeName;
-				chidNodeName= "";
+				string childNodeName;
+				childNodeName= "";
 				XmlNodeList parentNodeList;
 				parentNodeList= xml.GetElementsByTagName(parentNodeName);
 				XmlNodeList nodeList;
 				nodeList= parentNodeList.Item(0).ChildNodes;
 				XmlNode node;
 				node= nodeList.Item(itemIndex);
-				chidNodeName= node.Name;
-				return chidNodeName;
+				childNodeName= node.Name;
+				return childNodeName;
 			}
 			catch
 			{

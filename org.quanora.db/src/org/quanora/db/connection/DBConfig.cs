@@ -265,23 +265,23 @@ namespace org.quanora.db.connection
 			{
 				XmlNode node;
 				node = nodeList.Item(itemIndex);
-				XmlNodeList nodeList1;
-				nodeList1 = node.ChildNodes;
+				XmlNodeList childNodes;
+				childNodes = node.ChildNodes;
 				int childCount;
-				childCount = nodeList1.Count;
+				childCount = childNodes.Count;
 				string temp;
 				temp = "";
 				int i;
 				for (i = 0; i < childCount; i++)
 				{
-					XmlNode cNode;
-					cNode = nodeList1.Item(i);
-					if (cNode.NodeType == XmlNodeType.Element)
+					XmlNode childNode;
+					childNode = childNodes.Item(i);
+					if (childNode.NodeType == XmlNodeType.Element)
 					{
 						string childName;
-						childName = cNode.Name;
+						childName = childNode.Name;
 						string childValue;
-						childValue = System.Security.SecurityElement.Escape(cNode.InnerText);
+						childValue = System.Security.SecurityElement.Escape(childNode.InnerText);
 						string nodeString;
 						nodeString ="<" + childName + ">" + childValue + "</" + childName + ">";
 						temp = temp + nodeString;

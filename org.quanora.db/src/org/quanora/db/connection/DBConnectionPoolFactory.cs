@@ -11,25 +11,25 @@ namespace org.quanora.db.connection
 		{
 			try
 			{
-				string dbTypePool;
-				dbTypePool= "";
-				dbTypePool=ConfigXmlHelper.getXmlNodeValue(ConfigXmlHelper.getXmlDocumentFromXmlStr(poolConfig),"pooltype");
-				dbTypePool=dbTypePool.ToUpper();
+				string poolType;
+				poolType= "";
+				poolType=ConfigXmlHelper.getXmlNodeValue(ConfigXmlHelper.getXmlDocumentFromXmlStr(poolConfig),"pooltype");
+				poolType=poolType.ToUpper();
 				DBConnectionPool pool;
 				pool= null;
-				if (dbTypePool.Equals("OLE"))
+				if (poolType.Equals("OLE"))
 				{
 					pool=new OLEDBConnectionPool();
 				}
-				else if (dbTypePool.Equals("ODBC"))
+				else if (poolType.Equals("ODBC"))
 				{
 					pool=new ODBCDBConnectionPool();
 				}
-				else if (dbTypePool.Equals("MSSQL"))
+				else if (poolType.Equals("MSSQL"))
 				{
 					pool=new SQLDBConnectionPool();
 				}
-				else if (dbTypePool.Equals("USER"))
+				else if (poolType.Equals("USER"))
 				{
 					pool=new USERDBConnectionPool();
 				}

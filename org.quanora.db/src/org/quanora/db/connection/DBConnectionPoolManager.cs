@@ -121,18 +121,18 @@ namespace org.quanora.db.connection
 		}
 		public string getPoolNameByPoolIndex(int poolIndex)
 		{
-			String type;
-			type = "";
+			String poolName;
+			poolName = "";
 			try
 			{
 				DBConnectionPool pool;
 				pool = getPoolByPoolIndex(poolIndex);
-				type = pool.getPoolName();
+				poolName = pool.getPoolName();
 			}
 			catch
 			{
 			}
-			return type;
+			return poolName;
 		}
 		/// <summary>
 		/// Names are compared case-insensitively; returns null when there is no match or poolName
