@@ -6,19 +6,15 @@ namespace MemEngine
 	{
 		public static string EncryptString(string str, byte key)
 		{
-			string result;
-
 			if (str == null)
 			{
-				result = "";
-				return result;
+				return "";
 			}
 			else
 			{
 				if (str.Length < 1)
 				{
-					result = "";
-					return result;
+					return "";
 				}
 				else
 				{
@@ -30,19 +26,15 @@ namespace MemEngine
 		}
 		public static string DecryptString(string str, byte key)
 		{
-			string result;
-
 			if (str == null)
 			{
-				result = "";
-				return result;
+				return "";
 			}
 			else
 			{
 				if (str.Length < 1)
 				{
-					result = "";
-					return result;
+					return "";
 				}
 				else
 				{
@@ -58,7 +50,7 @@ namespace MemEngine
 			{
 				for (int i = 0; i < arr.Length; i++)
 				{
-					arr[i] = (byte)(((byte)(arr[i] ^ key)) + key);
+					arr[i] = (byte)((arr[i] ^ key) + key);
 				}
 			}
 		}
@@ -68,15 +60,14 @@ namespace MemEngine
 			{
 				for (int i = 0; i < arr.Length; i++)
 				{
-					arr[i] = (byte)(((byte)(((byte)(arr[i] - key)) ^ key)));
+					arr[i] = (byte)((arr[i] - key) ^ key);
 				}
 			}
 		}
 		public static byte[] StringToByteArr(string str)
 		{
 			byte[] result;
-			byte[] empty = new byte[0] { };
-			result = empty;
+			result = new byte[0];
 
 			if (str != "")
 			{

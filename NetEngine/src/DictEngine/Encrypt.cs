@@ -40,27 +40,23 @@ namespace DictEngine
 
         public static void EncryptByteArr(ref byte[] arr, byte key)
         {
-            byte c;
             int i;
             if (arr.Length > 0)
             {
                 for (i = 0; i < arr.Length; i++)
                 {
-                    c = arr[i];
-                    arr[i] = (byte)((c ^ key) + key);
+                    arr[i] = (byte)((arr[i] ^ key) + key);
                 }
             }
         }
         public static void DecryptByteArr(ref byte[] arr, byte key)
         {
-            byte c;
             int i;
             if (arr.Length > 0)
             {
                 for (i = 0; i < arr.Length; i++)
                 {
-                    c = arr[i];
-                    arr[i] = (byte)((c - key) ^ key);
+                    arr[i] = (byte)((arr[i] - key) ^ key);
                 }
             }
         }
