@@ -1029,7 +1029,6 @@ namespace MemEngine
 		{
 			// The array is sorted in place and the same reference is returned. The caller's array
 			// is reordered as well.
-			Sent[] sent = sents;
 			Sent tempSent = new Sent();
 
 			//首先，依次从大到小排序
@@ -1051,7 +1050,7 @@ namespace MemEngine
 					}
 				}
 			}
-			return sent;
+			return sents;
 		}
 
 		/// <summary>

@@ -470,7 +470,7 @@ namespace NetEngine
         /// 初始化发送文件
         public string InitTransFile(model.TransFile transFile)
         {
-            string ret = ((int)(-5)).ToString();
+            string ret = (-5).ToString();
             if (!IsInited)
             {
                 return ret;
@@ -916,7 +916,7 @@ namespace NetEngine
         /// 初始化发送文件
         public string UpdateInitGetFile(model.TransFile transFile, out int fileSize)
         {
-            string ret = ((int)(-5)).ToString();
+            string ret = (-5).ToString();
             fileSize = 0;
             if (!IsInited)
             {
